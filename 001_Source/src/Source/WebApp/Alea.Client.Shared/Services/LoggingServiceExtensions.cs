@@ -1,0 +1,17 @@
+using Alea.Shared.Model;
+using Microsoft.Extensions.Logging;
+
+namespace Alea.Client.Shared.Services;
+
+public static class LoggingServiceExtensions {
+    public static void LogToBackend(this ILogger logger, string eventType, string? eventData = null) {
+        logger.LogToBackend(new LogEvent {Type = eventType, Data = eventData});
+    }
+    public static void LogToBackend(this ILogger logger, LogEvent e) {
+        logger.Log(LogLevel.Trace, 0, e, null, formatLogEvent);
+    }
+
+    private static string formatLogEvent(LogEvent l, Exception? x) {
+        return string.Empty;
+    }
+}
