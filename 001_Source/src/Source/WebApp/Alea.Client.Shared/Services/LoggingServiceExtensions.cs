@@ -11,6 +11,14 @@ public static class LoggingServiceExtensions {
         logger.Log(LogLevel.Trace, 0, e, null, formatLogEvent);
     }
 
+    /// <summary>
+    /// Sends the events of <see cref="LogToBackend(ILogger, LogEvent)"/> to the log service at {logApiUrl}/api/log.
+    /// </summary>
+    public static ILoggingBuilder AddBackendLogging(this ILoggingBuilder builder, string? logApiUrl) {
+        builder.AddProvider(new BackendLoggerProvider(new HttpClient(), logApiUrl));
+        return builder.AddFilter<BackendLoggerProvider>(null, LogLevel.Trace);
+    }
+
     private static string formatLogEvent(LogEvent l, Exception? x) {
         return string.Empty;
     }
