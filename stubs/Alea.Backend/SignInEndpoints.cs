@@ -172,7 +172,10 @@ public static class SignInEndpoints
         var user = backend.FindUser(UsernameOf(context, backend));
         if (user == null)
             return Results.Unauthorized();
-        return Results.Json(ClaimsOf(user));
+        // the roles travel in the id_token only: oidc-client would make two equal objects of id_token and userinfo an array
+        var claims = ClaimsOf(user);
+        claims.Remove("realm_access");
+        return Results.Json(claims);
     }
 
     /// <summary>The user behind the bearer token of the request, or null.</summary>

@@ -9,6 +9,8 @@ using Xunit;
 
 namespace Alea.Tests.Shared;
 
+using Student = Alea.Shared.Model.Student;
+
 public class ModelTests
 {
     [Fact]

@@ -158,7 +158,7 @@ namespace Alea.Student.Client.Shared {
 
             builder.OpenComponent<MudDialogProvider>(2);
             builder.AddAttribute(3, "CloseButton", (bool?)true);
-            builder.AddAttribute(4, "DisableBackdropClick", (bool?)true);
+            builder.AddAttribute(4, "BackdropClick", (bool?)false);
             builder.AddAttribute(5, "CloseOnEscapeKey", (bool?)true);
             builder.AddAttribute(6, "FullWidth", (bool?)true);
             builder.AddAttribute(7, "MaxWidth", (MaxWidth?)MaxWidth.Medium);

@@ -44,6 +44,7 @@ namespace Alea.Student.Client.Pages
         {
             var url = NavigationManager.ToAbsoluteUri(NavigationManager.Uri);
             var authState = await authenticationStateTask;
+            AppService.IsVidisStudent = await AppService.IsVidisAccount();
             StudentId = authState.User.FindFirst("studentId")?.Value ?? string.Empty;
             if (string.IsNullOrWhiteSpace(StudentId) && QueryHelpers.ParseQuery(url.Query).TryGetValue("studentId", out var studentId))
             {

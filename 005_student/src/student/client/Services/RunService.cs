@@ -6,7 +6,6 @@ using Alea.Services.Assessment.ManagementClient.Client;
 using Alea.Services.StudentManagementClient.Api;
 using Alea.Services.StudentManagementClient.Model;
 using Alea.Shared.Configuration;
-using Alea.Shared.Extensions;
 using Alea.Shared.Json;
 using Alea.Shared.Model;
 using Microsoft.Extensions.Logging;
