@@ -74,7 +74,11 @@ public class StudentAppTests : BunitContext, IAsyncLifetime
         authorization.SetAuthorized(user.Identity!.Name!);
         authorization.SetRoles(user.FindAll(ClaimTypes.Role).Select(c => c.Value).ToArray());
         authorization.SetClaims(user.Claims.Where(c => c.Type != ClaimTypes.Role).ToArray());
+        AddAppServices(client);
+    }
 
+    private void AddAppServices(HttpClient client)
+    {
         JSInterop.Mode = JSRuntimeMode.Loose;
         Services.AddSingleton(client);
         Services.AddSingleton(Config);
@@ -167,6 +171,37 @@ public class StudentAppTests : BunitContext, IAsyncLifetime
         await Eventually(() => Navigation.Uri == Config.PlayerUrl);
         Assert.False(string.IsNullOrWhiteSpace(studentId));
         Assert.Contains("<td>VeVi 3</td><td>STERN</td>", await PlayerPage());
+    }
+
+    /// <summary>Takes the sign-in that RemoteAuthenticatorView starts, in place of the browser's oidc-client.</summary>
+    private class SignInRecorder : IRemoteAuthenticationService<RemoteAuthenticationState>
+    {
+        public string ReturnUrl { get; private set; }
+
+        public Task<RemoteAuthenticationResult<RemoteAuthenticationState>> SignInAsync(RemoteAuthenticationContext<RemoteAuthenticationState> context)
+        {
+            ReturnUrl = context.State.ReturnUrl;
+            return Task.FromResult(new RemoteAuthenticationResult<RemoteAuthenticationState> { Status = RemoteAuthenticationStatus.Redirect });
+        }
+
+        public Task<RemoteAuthenticationResult<RemoteAuthenticationState>> CompleteSignInAsync(RemoteAuthenticationContext<RemoteAuthenticationState> context) => throw new System.NotSupportedException();
+        public Task<RemoteAuthenticationResult<RemoteAuthenticationState>> SignOutAsync(RemoteAuthenticationContext<RemoteAuthenticationState> context) => throw new System.NotSupportedException();
+        public Task<RemoteAuthenticationResult<RemoteAuthenticationState>> CompleteSignOutAsync(RemoteAuthenticationContext<RemoteAuthenticationState> context) => throw new System.NotSupportedException();
+    }
+
+    [Fact]
+    public void App_SendsASignedOutUserToTheSignInWithTheAddressAsReturnUrl()
+    {
+        var signIn = new SignInRecorder();
+        Services.AddSingleton<IRemoteAuthenticationService<RemoteAuthenticationState>>(signIn);
+        AddAuthorization();
+        Services.AddOidcAuthentication(_ => { });
+        AddAppServices(backend.CreateClient());
+        Navigation.NavigateTo("/?run-name=MOND");
+
+        var app = Render<Alea.Student.Client.App>();
+
+        app.WaitForAssertion(() => Assert.Equal(Navigation.BaseUri + "?run-name=MOND", signIn.ReturnUrl));
     }
 
     [Theory]
