@@ -66,6 +66,18 @@ public class HelperTests
     }
 
     [Fact]
+    public async Task HttpHelper_ReturnsSuccessWithoutContentForAnEmptyBody()
+    {
+        var handler = new ReplyHandler(HttpStatusCode.NoContent, "");
+
+        var put = await Client(handler).PutAsJsonAsync<Item, Item>("items/1", new Item { Name = "Deutsch" });
+        var post = await Client(handler).PostAsJsonAsync<Item, Item>("items", new Item { Name = "Deutsch" });
+
+        Assert.Equal((true, null, HttpStatusCode.NoContent), (put.Result, put.Content, put.StatusCode));
+        Assert.Equal((true, null, HttpStatusCode.NoContent), (post.Result, post.Content, post.StatusCode));
+    }
+
+    [Fact]
     public void QueryHelper_AppendsParametersAndSkipsEmptyValues()
     {
         var url = "runs".AddQueryParameter("page", "1").AddQueryParameter("state", " ").AddQueryParameter("pageSize", "10");

@@ -43,6 +43,16 @@ public class SecurityTests
     }
 
     [Fact]
+    public async Task ClaimsTransformerKeycloak_AddsRoleClaimsFromRolesMappedOneClaimEach()
+    {
+        var user = User("oidc", new Claim("roles", "Student"), new Claim("roles", "Teacher"));
+
+        var result = await new ClaimsTransformerKeycloak().TransformAsync(user);
+
+        Assert.Equal(["Student", "Teacher"], result.FindAll(ClaimTypes.Role).Select(c => c.Value));
+    }
+
+    [Fact]
     public async Task ClaimsTransformerKeycloak_LeavesAnUnauthenticatedUserAlone()
     {
         var user = User(null, new Claim("realm_access", "{\"roles\":[\"Student\"]}"));

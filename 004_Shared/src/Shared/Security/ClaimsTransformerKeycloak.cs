@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Security.Claims;
 using System.Text.Json;
 using System.Threading.Tasks;
@@ -42,8 +43,8 @@ public class ClaimsTransformerKeycloak : IClaimsTransformation
             // Handle OAuth2 Azure roles
             if (identity.HasClaim(claim => claim.Type == "roles"))
             {
-                var roles = JsonSerializer.Deserialize<string[]>(
-                    identity.FindFirst(claim => claim.Type == "roles")?.Value ?? string.Empty);
+                var roles = identity.FindAll("roles").SelectMany(claim => claim.Value.StartsWith('[')
+                    ? JsonSerializer.Deserialize<string[]>(claim.Value) ?? [] : [claim.Value]).ToArray();
 
                 if (roles is not null)
                 {

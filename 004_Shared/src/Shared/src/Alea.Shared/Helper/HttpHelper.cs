@@ -43,7 +43,7 @@ namespace Alea.Shared.Helper
                 return (result.IsSuccessStatusCode, default, result.StatusCode);
             }
             var stringContent = await result.Content.ReadAsStringAsync();
-            return (result.IsSuccessStatusCode, JsonSerializer.Deserialize<Return>(stringContent, options), result.StatusCode);
+            return (result.IsSuccessStatusCode, string.IsNullOrWhiteSpace(stringContent) ? default : JsonSerializer.Deserialize<Return>(stringContent, options), result.StatusCode);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace Alea.Shared.Helper
                 return (false, default, result.StatusCode);
             }
             var stringContent = await result.Content.ReadAsStringAsync();
-            return (true, JsonSerializer.Deserialize<Return>(stringContent, options), result.StatusCode);
+            return (true, string.IsNullOrWhiteSpace(stringContent) ? default : JsonSerializer.Deserialize<Return>(stringContent, options), result.StatusCode);
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Alea.Shared.Helper
             {
                 query += "&";
             }
-            return query + name + "=" + value;
+            return query + name + "=" + Uri.EscapeDataString(value);
         }
     }
 }

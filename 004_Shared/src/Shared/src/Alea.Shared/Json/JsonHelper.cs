@@ -17,9 +17,10 @@ namespace Alea.Shared.Json
                 {
                     if (options == null)
                     {
-                        options = new JsonSerializerOptions();
-                        options.Init();
-                        options.WriteIndented = writeIndented;
+                        var newOptions = new JsonSerializerOptions();
+                        newOptions.Init();
+                        newOptions.WriteIndented = writeIndented;
+                        options = newOptions;
                     }
                 }
             }

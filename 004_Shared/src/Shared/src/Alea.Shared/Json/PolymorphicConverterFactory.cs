@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Text.Json;
@@ -15,7 +16,7 @@ namespace Alea.Shared.Json
 
         protected JsonNamingPolicy? NamingPolicy { get; }
 
-        protected static Dictionary<Type, JsonConverter> Converters = new();
+        protected static ConcurrentDictionary<Type, JsonConverter> Converters = new();
 
         public override bool CanConvert(Type typeToConvert)
         {
@@ -33,7 +34,7 @@ namespace Alea.Shared.Json
                 if (result != null)
                 {
                     converter = (JsonConverter)result;
-                    Converters.Add(typeToConvert, converter);
+                    Converters.TryAdd(typeToConvert, converter);
                 }
             }
             return converter;
