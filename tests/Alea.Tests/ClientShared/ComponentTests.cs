@@ -106,6 +106,19 @@ public class ComponentTests : BunitContext, IAsyncLifetime
     }
 
     [Fact]
+    public async Task PdfDialog_ShowsThePdfAgainWhenTheActionFails()
+    {
+        var provider = await ShowPdfDialog(_ => Task.FromException(new InvalidOperationException("Senden fehlgeschlagen")));
+
+        var error = await Record.ExceptionAsync(() =>
+            provider.FindAll(".mud-dialog button").First(b => b.TextContent.Trim() == "Bestätigen").ClickAsync(new()));
+
+        Assert.IsType<InvalidOperationException>(error);
+        Assert.Contains("von 3", provider.Markup);
+        Assert.All(provider.FindAll(".mud-dialog-actions button"), b => Assert.False(b.HasAttribute("disabled")));
+    }
+
+    [Fact]
     public async Task PdfPrintProgressDialog_ClosesWhenTheLastPageIsReached()
     {
         var provider = RenderDialogProvider();

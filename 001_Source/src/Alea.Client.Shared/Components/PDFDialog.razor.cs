@@ -98,15 +98,21 @@ public class PDFDialog: DialogBase
 		pdfComponent?.Print();
 	}
 
-	private async void OnActionClick()
+	private async Task OnActionClick()
 	{
 		if(Action is not null)
 		{
 			isRunningAction = true;
 			StateHasChanged();
-			await Action.Invoke(this);
-			isRunningAction = false;
-			StateHasChanged();
+			try
+			{
+				await Action.Invoke(this);
+			}
+			finally
+			{
+				isRunningAction = false;
+				StateHasChanged();
+			}
 		}
 	}
 
