@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -101,7 +102,7 @@ namespace Alea.Student.Client.Pages
                         return;
                     }
                     await LocalStorageService.ClearAsync();
-                    NavigationManager.NavigateTo("/?run-name=" + runName + "&studentId=" + studentId, true);
+                    NavigationManager.NavigateTo("/?run-name=" + Uri.EscapeDataString(runName) + "&studentId=" + Uri.EscapeDataString(studentId), true);
                 }
                 else
                 {
