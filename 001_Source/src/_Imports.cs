@@ -1,7 +1,10 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+
 namespace Alea.Client.Shared {
-    public class _Imports : Microsoft.AspNetCore.Components.ComponentBase {
-        protected override void BuildRenderTree(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder) {
-            base.BuildRenderTree(__builder);
+    public class _Imports : ComponentBase {
+        protected override void BuildRenderTree(RenderTreeBuilder builder) {
+            base.BuildRenderTree(builder);
         }
     }
 }
