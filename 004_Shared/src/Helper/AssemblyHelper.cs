@@ -28,13 +28,12 @@ namespace Alea.Shared.Helper
 
             // read ressource stream into string
             using var reader = new StreamReader(stream);
-            string text = reader.ReadToEnd();
-            return text;
+            return reader.ReadToEnd();
         }
 
         public static string? GetGitHash(this Assembly assembly)
         {
-            var attribute = assembly.GetCustomAttributes().OfType<AssemblyInformationalVersionAttribute>().FirstOrDefault(); ;
+            var attribute = assembly.GetCustomAttributes().OfType<AssemblyInformationalVersionAttribute>().FirstOrDefault();
 
             if (attribute == null)
             {

@@ -9,8 +9,7 @@ namespace Alea.Shared.Helper
         public static ILogger<T> CreateLogger<T>()
         {
             var loggerFactory = LoggerFactory.Create(ConfigureLogger);
-            var logger = loggerFactory.CreateLogger<T>();
-            return logger;
+            return loggerFactory.CreateLogger<T>();
         }
     }
 }

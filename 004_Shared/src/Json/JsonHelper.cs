@@ -40,22 +40,19 @@ namespace Alea.Shared.Json
         public static TOut Cast<TIn, TOut>(TIn input)
         {
             string resultJson = ToString<TIn>(input);
-            TOut? output = resultJson.FromString<TOut>();
-            return output;
+            return resultJson.FromString<TOut>();
         }
 
         public static string ToString<TIn>(this TIn input)
         {
             JsonSerializerOptions options = CreateOptions(true);
-            string? jsonString = JsonSerializer.Serialize(input, options);
-            return jsonString;
+            return JsonSerializer.Serialize(input, options);
         }
 
         public static T? FromString<T>(this string input)
         {
             var options = CreateOptions(true);
-            T? p = JsonSerializer.Deserialize<T?>(input, options);
-            return p;
+            return JsonSerializer.Deserialize<T?>(input, options);
         }
     }
 }

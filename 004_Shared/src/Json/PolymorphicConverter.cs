@@ -18,9 +18,9 @@ namespace Alea.Shared.Json
                 return;
             }
 
-            foreach (var tt in includeTypeAttrs)
+            foreach (var includeTypeAttr in includeTypeAttrs)
             {
-                KnownTypes.Add(tt.Type);
+                KnownTypes.Add(includeTypeAttr.Type);
             }
         }
 
@@ -31,10 +31,10 @@ namespace Alea.Shared.Json
                 throw new JsonException("Start object token type expected");
             }
 
-            using var jsonDivision = JsonDocument.ParseValue(ref reader);
+            using var jsonDocument = JsonDocument.ParseValue(ref reader);
 
             JsonElement typeDiscriminatorProp;
-            if (!jsonDivision.RootElement.TryGetProperty("Type", out typeDiscriminatorProp))
+            if (!jsonDocument.RootElement.TryGetProperty("Type", out typeDiscriminatorProp))
             {
                 throw new JsonException("Failed to find the required type property");
             }
@@ -49,7 +49,7 @@ namespace Alea.Shared.Json
             }
 
             JsonElement objectProp;
-            if (!jsonDivision.RootElement.TryGetProperty("Object", out objectProp))
+            if (!jsonDocument.RootElement.TryGetProperty("Object", out objectProp))
             {
                 throw new JsonException("Failed to find the required object property");
             }

@@ -30,7 +30,7 @@ public class ClaimsTransformerKeycloak : IClaimsTransformation
             if (identity.HasClaim(claim => claim.Type == "realm_access"))
             {
                 var realmAccess = JsonSerializer.Deserialize<
-                    System.Collections.Generic.Dictionary<string, string[]>>(
+                    Dictionary<string, string[]>>(
                     identity.FindFirst(claim => claim.Type == "realm_access")?.Value ?? string.Empty);
 
                 if (realmAccess is not null && realmAccess["roles"] is not null)
